@@ -211,8 +211,7 @@ public class DeviceSpecific
       datalogic.device.Device device = new datalogic.device.Device();
       // Returns the library's success flag. The caller should use DeviceModelName only when this
       // is true.
-      bool b = device.GetName(out DeviceModelName);
-      return b;
+      return device.GetName(out DeviceModelName);
     }
 
     public static bool GetDeviceModelNb(out string DeviceModelNb)
@@ -224,8 +223,7 @@ public class DeviceSpecific
     public static bool GetSerialNumber(out string SerialNumber)
     {
       datalogic.device.Device device = new datalogic.device.Device();
-      bool b = device.GetSerialNumber(out SerialNumber);
-      return b;
+      return device.GetSerialNumber(out SerialNumber);
     }
 
     public static void GetWinImageVersion(out string WinImageVersion)
